@@ -1,0 +1,114 @@
+[System.Serializable]
+public class BallMovement : UnityEngine.MonoBehaviour
+{
+	public float speed;
+	public float radius;
+	public int jumpForce;
+	public float jumpTimer;
+	public object localScaleY;
+	public object jumpBool;
+	public object cooldown;
+	
+	private UnityEngine.Vector3 velocity;
+	
+	public BallMovement()
+	{
+		speed = (float)5;
+		radius = (float)5;
+		jumpForce = 1;
+		velocity = UnityEngine.Vector3.zero;
+	}
+	
+		
+	
+	public virtual void Start()
+	{
+		transform.localScale = UnityEngine.Vector3.one * radius * (float)2;
+		UnityEngine.RaycastHit raycastHit = default(UnityEngine.RaycastHit);
+		if (UnityEngine.Physics.Linecast(transform.position, transform.position - UnityEngine.Vector3.up * (float)500, out raycastHit))
+		{
+			transform.position = raycastHit.point + UnityEngine.Vector3.up * radius;
+		}
+		if (!GetComponent<UnityEngine.Rigidbody>())
+		{
+			gameObject.AddComponent(typeof(UnityEngine.Rigidbody));
+		}
+		GetComponent<UnityEngine.Rigidbody>().mass = 100 * radius;
+		cooldown = 1;
+		localScaleY = transform.localScale.y;
+		jumpBool = false;
+		UnityEngine.Time.timeScale = (float)1;
+	}
+	
+	
+	
+	
+	
+	public virtual void FixedUpdate()
+	{
+		UnityEngine.RaycastHit raycastHit = default(UnityEngine.RaycastHit);
+		bool boolean = UnityEngine.Physics.Raycast(transform.position, -UnityEngine.Vector3.up, out raycastHit, radius * 1.5f);
+		UnityEngine.Vector3 vector3 = new UnityEngine.Vector3(UnityEngine.Input.GetAxis("Horizontal"), (float)0, UnityEngine.Input.GetAxis("Vertical"));
+		if (!(vector3.magnitude <= 1f))
+		{
+			vector3.Normalize();
+		}
+		if (boolean && UnityEngine.Input.GetKey("space"))
+		{
+			if (jumpTimer == (float)0)
+			{
+				jumpTimer = UnityEngine.Time.time;
+			}
+			// Each second the key stays held past the cooldown adds one to jumpForce; jumpTimer
+			// restarts from zero after every increment.
+			if (Boo.Lang.Runtime.RuntimeServices.ToBool(Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_LessThan", jumpTimer, Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Subtraction", UnityEngine.Time.time, cooldown))))
+			{
+				jumpBool = true;
+			}
+			if (Boo.Lang.Runtime.RuntimeServices.ToBool(jumpBool))
+			{
+				jumpForce++;
+				jumpBool = false;
+				jumpTimer = 0;
+			}
+		}
+		if (boolean && UnityEngine.Input.GetKeyUp("space"))
+		{
+			UnityEngine.Debug.Log(jumpForce);
+			// Force scales with mass, so the launch height does not depend on radius; a single
+			// press gives jumpForce 1.
+			GetComponent<UnityEngine.Rigidbody>().AddForce(UnityEngine.Vector3.up * GetComponent<UnityEngine.Rigidbody>().mass * (float)500 * (float)jumpForce);
+			// Setting jumpTimer to the cooldown value instead of zero makes the next hold treat it
+			// as an old start time.
+			jumpTimer = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(cooldown);
+			jumpForce = 1;
+		}
+		if (!(vector3.magnitude <= 0f))
+		{
+			// Steering blends toward the target at 3 per second on the ground and 0.5 in the air.
+			float num = !boolean ? 0.5f : 3f;
+			vector3 = UnityEngine.Camera.main.transform.TransformDirection(vector3) * speed * (float)2;
+			if (!boolean)
+			{
+				// Airborne steering keeps the current vertical speed so gravity and jumps are not
+				// damped by the blend.
+				vector3.y = GetComponent<UnityEngine.Rigidbody>().velocity.y;
+			}
+			GetComponent<UnityEngine.Rigidbody>().velocity = UnityEngine.Vector3.Lerp(GetComponent<UnityEngine.Rigidbody>().velocity, vector3, num * UnityEngine.Time.deltaTime);
+			if (boolean)
+			{
+				UnityEngine.Vector3 grounded = GetComponent<UnityEngine.Rigidbody>().velocity;
+				grounded.y = 0;
+				GetComponent<UnityEngine.Rigidbody>().velocity = grounded;
+			}
+			// Spin axis is perpendicular to horizontal velocity, so the ball visibly rolls in its
+			// direction of travel.
+			UnityEngine.Vector3 v = new UnityEngine.Vector3(GetComponent<UnityEngine.Rigidbody>().velocity.z, 0, -GetComponent<UnityEngine.Rigidbody>().velocity.x) * (float)20;
+			GetComponent<UnityEngine.Rigidbody>().angularVelocity = UnityEngine.Vector3.Lerp(GetComponent<UnityEngine.Rigidbody>().angularVelocity, v, num * UnityEngine.Time.deltaTime);
+		}
+	}
+	
+	public virtual void Main()
+	{
+	}
+}
