@@ -28,4 +28,15 @@ public class BallTests
 		Assert.Equal(spin + (-20 * second - spin) * t, body.angularVelocity.z, 4);
 		Assert.Equal(0, body.angularVelocity.x);
 	}
+
+	[Fact]
+	public void GoalBallPushedByThePlayerRollsAcrossItsTravel()
+	{
+		Example.Scene();
+		Example.Run(2, 1, 0, false);
+		var body = Example.goal.GetComponent<Rigidbody>();
+		Assert.True(Example.goal.transform.position.x > 30);
+		Assert.True(body.angularVelocity.z < -100);
+		Assert.Equal(0, body.angularVelocity.x);
+	}
 }
