@@ -78,9 +78,7 @@ public class BallMovement : UnityEngine.MonoBehaviour
 			// Force scales with mass, so the launch height does not depend on radius; a single
 			// press gives jumpForce 1.
 			GetComponent<UnityEngine.Rigidbody>().AddForce(UnityEngine.Vector3.up * GetComponent<UnityEngine.Rigidbody>().mass * (float)500 * (float)jumpForce);
-			// Setting jumpTimer to the cooldown value instead of zero makes the next hold treat it
-			// as an old start time.
-			jumpTimer = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(cooldown);
+			jumpTimer = 0;
 			jumpForce = 1;
 		}
 		if (!(vector3.magnitude <= 0f))

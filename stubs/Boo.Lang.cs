@@ -1,4 +1,4 @@
-// Stand-in for the Boo runtime, which NuGet does not serve: the three members the scripts call, on any numbers.
+// Stand-in for the Boo runtime, which NuGet does not serve: the members the scripts call, on any numbers.
 namespace Boo.Lang.Runtime
 {
 	public static class RuntimeServices
@@ -10,7 +10,5 @@ namespace Boo.Lang.Runtime
 			double a = System.Convert.ToDouble(lhs), b = System.Convert.ToDouble(rhs);
 			return operatorName == "op_LessThan" ? a < b : a - b;
 		}
-
-		public static float UnboxSingle(object value) => System.Convert.ToSingle(value);
 	}
 }
