@@ -45,14 +45,12 @@ public class BallTests
 	{
 		Example.Scene();
 		var body = Example.ball.GetComponent<Rigidbody>();
-		Example.Run(2.5f, 0, 0, true);
-		Assert.Equal(3, Example.ball.jumpForce);
-		foreach (var jumpForce in new[] { 3, 1 })
+		foreach (var (seconds, jumpForce) in new[] { (2.5f, 3), (0.1f, 1) })
 		{
+			Example.Run(seconds, 0, 0, true);
 			Example.Run(0.02f, 0, 0, false);
 			Assert.Equal((500 * jumpForce - 9.81f) * Time.deltaTime, body.velocity.y, 3);
 			Example.Run(8, 0, 0, false);
-			Example.Run(0.1f, 0, 0, true);
 		}
 	}
 }
