@@ -27,10 +27,7 @@ public static class Example
 	{
 		Input.axes["Horizontal"] = horizontal;
 		Input.axes["Vertical"] = vertical;
-		if (!space && Input.held.Remove("space"))
-		{
-			Input.released.Add("space");
-		}
+		Input.held.Remove("space");
 		if (space)
 		{
 			Input.held.Add("space");
@@ -39,7 +36,6 @@ public static class Example
 		{
 			ball.FixedUpdate();
 			goal.FixedUpdate();
-			Input.released.Clear();
 			Physics.Simulate(Time.deltaTime);
 			Time.time += Time.deltaTime;
 		}

@@ -10,6 +10,7 @@ public class BallMovement : UnityEngine.MonoBehaviour
 	public object cooldown;
 	
 	private UnityEngine.Vector3 velocity;
+	private bool spaceHeld;
 	
 	public BallMovement()
 	{
@@ -72,7 +73,7 @@ public class BallMovement : UnityEngine.MonoBehaviour
 				jumpTimer = 0;
 			}
 		}
-		if (boolean && UnityEngine.Input.GetKeyUp("space"))
+		if (boolean && spaceHeld && !UnityEngine.Input.GetKey("space"))
 		{
 			UnityEngine.Debug.Log(jumpForce);
 			// Force scales with mass, so the launch height does not depend on radius; a single
@@ -81,6 +82,7 @@ public class BallMovement : UnityEngine.MonoBehaviour
 			jumpTimer = 0;
 			jumpForce = 1;
 		}
+		spaceHeld = UnityEngine.Input.GetKey("space");
 		if (!(vector3.magnitude <= 0f))
 		{
 			// Steering blends toward the target at 3 per second on the ground and 0.5 in the air.

@@ -115,10 +115,9 @@ namespace UnityEngine
 	public static class Input
 	{
 		public static Dictionary<string, float> axes = new Dictionary<string, float>();
-		public static HashSet<string> held = new HashSet<string>(), released = new HashSet<string>();
+		public static HashSet<string> held = new HashSet<string>();
 		public static float GetAxis(string axisName) => axes.GetValueOrDefault(axisName);
 		public static bool GetKey(string name) => held.Contains(name);
-		public static bool GetKeyUp(string name) => released.Contains(name);
 	}
 
 	public static class Time
