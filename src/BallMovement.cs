@@ -85,6 +85,8 @@ public class BallMovement : UnityEngine.MonoBehaviour
 		spaceHeld = UnityEngine.Input.GetKey("space");
 		if (!(vector3.magnitude <= 0f))
 		{
+			// A rising ball steers as airborne, so a jump is not cancelled while the ray still reaches the ground.
+			boolean &= !(GetComponent<UnityEngine.Rigidbody>().velocity.y > 0);
 			// Steering blends toward the target at 3 per second on the ground and 0.5 in the air.
 			float num = !boolean ? 0.5f : 3f;
 			vector3 = UnityEngine.Camera.main.transform.TransformDirection(vector3) * speed * (float)2;

@@ -41,15 +41,17 @@ public class BallTests
 	}
 
 	[Fact]
-	public void HeldSpaceChargesTheJumpAndEachLaterTapStartsAtOne()
+	public void HeldSpaceChargesTheJumpAndEachLaterTapStartsAtOneAndRisesWhileSteering()
 	{
 		Example.Scene();
 		var body = Example.ball.GetComponent<Rigidbody>();
-		foreach (var (seconds, jumpForce) in new[] { (2.5f, 3), (0.1f, 1) })
+		foreach (var (seconds, horizontal, jumpForce) in new[] { (2.5f, 0, 3), (0.1f, 1, 1) })
 		{
 			Example.Run(seconds, 0, 0, true);
-			Example.Run(0.02f, 0, 0, false);
+			Example.Run(0.02f, horizontal, 0, false);
 			Assert.Equal((500 * jumpForce - 9.81f) * Time.deltaTime, body.velocity.y, 3);
+			Example.Run(0.4f, horizontal, 0, false);
+			Assert.True(Example.ball.transform.position.y > 7.5f);
 			Example.Run(8, 0, 0, false);
 		}
 	}
