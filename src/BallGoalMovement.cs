@@ -10,7 +10,7 @@ public class BallGoalMovement : UnityEngine.MonoBehaviour
 	/// Unity's default sphere has diameter 1, so scaling by twice the radius gives a ball of this
 	/// radius; radius 5 gives scale 10.
 	/// </summary>
-	public virtual void Start() => transform.localScale = UnityEngine.Vector3.one * radius * (float)2;
+	public virtual void Start() => transform.localScale = UnityEngine.Vector3.one * radius * 2;
 	
 	
 	

@@ -14,8 +14,8 @@ public class BallMovement : UnityEngine.MonoBehaviour
 	
 	public BallMovement()
 	{
-		speed = (float)5;
-		radius = (float)5;
+		speed = 5;
+		radius = 5;
 		jumpForce = 1;
 		velocity = UnityEngine.Vector3.zero;
 	}
@@ -24,9 +24,9 @@ public class BallMovement : UnityEngine.MonoBehaviour
 	
 	public virtual void Start()
 	{
-		transform.localScale = UnityEngine.Vector3.one * radius * (float)2;
+		transform.localScale = UnityEngine.Vector3.one * radius * 2;
 		UnityEngine.RaycastHit raycastHit = default(UnityEngine.RaycastHit);
-		if (UnityEngine.Physics.Linecast(transform.position, transform.position - UnityEngine.Vector3.up * (float)500, out raycastHit))
+		if (UnityEngine.Physics.Linecast(transform.position, transform.position - UnityEngine.Vector3.up * 500, out raycastHit))
 		{
 			transform.position = raycastHit.point + UnityEngine.Vector3.up * radius;
 		}
@@ -38,7 +38,7 @@ public class BallMovement : UnityEngine.MonoBehaviour
 		cooldown = 1;
 		localScaleY = transform.localScale.y;
 		jumpBool = false;
-		UnityEngine.Time.timeScale = (float)1;
+		UnityEngine.Time.timeScale = 1;
 	}
 	
 	
@@ -49,14 +49,14 @@ public class BallMovement : UnityEngine.MonoBehaviour
 	{
 		UnityEngine.RaycastHit raycastHit = default(UnityEngine.RaycastHit);
 		bool boolean = UnityEngine.Physics.Raycast(transform.position, -UnityEngine.Vector3.up, out raycastHit, radius * 1.5f);
-		UnityEngine.Vector3 vector3 = new UnityEngine.Vector3(UnityEngine.Input.GetAxis("Horizontal"), (float)0, UnityEngine.Input.GetAxis("Vertical"));
+		UnityEngine.Vector3 vector3 = new UnityEngine.Vector3(UnityEngine.Input.GetAxis("Horizontal"), 0, UnityEngine.Input.GetAxis("Vertical"));
 		if (!(vector3.magnitude <= 1f))
 		{
 			vector3.Normalize();
 		}
 		if (boolean && UnityEngine.Input.GetKey("space"))
 		{
-			if (jumpTimer == (float)0)
+			if (jumpTimer == 0)
 			{
 				jumpTimer = UnityEngine.Time.time;
 			}
@@ -78,7 +78,7 @@ public class BallMovement : UnityEngine.MonoBehaviour
 			UnityEngine.Debug.Log(jumpForce);
 			// Force scales with mass, so the launch height does not depend on radius; a single
 			// press gives jumpForce 1.
-			GetComponent<UnityEngine.Rigidbody>().AddForce(UnityEngine.Vector3.up * GetComponent<UnityEngine.Rigidbody>().mass * (float)500 * (float)jumpForce);
+			GetComponent<UnityEngine.Rigidbody>().AddForce(UnityEngine.Vector3.up * GetComponent<UnityEngine.Rigidbody>().mass * 500 * jumpForce);
 			jumpTimer = 0;
 			jumpForce = 1;
 		}
@@ -89,7 +89,7 @@ public class BallMovement : UnityEngine.MonoBehaviour
 			boolean &= !(GetComponent<UnityEngine.Rigidbody>().velocity.y > 0);
 			// Steering blends toward the target at 3 per second on the ground and 0.5 in the air.
 			float num = !boolean ? 0.5f : 3f;
-			vector3 = UnityEngine.Camera.main.transform.TransformDirection(vector3) * speed * (float)2;
+			vector3 = UnityEngine.Camera.main.transform.TransformDirection(vector3) * speed * 2;
 			if (!boolean)
 			{
 				// Airborne steering keeps the current vertical speed so gravity and jumps are not
