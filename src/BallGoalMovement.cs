@@ -22,9 +22,9 @@ public class BallGoalMovement : UnityEngine.MonoBehaviour
 		UnityEngine.RaycastHit raycastHit = default(UnityEngine.RaycastHit);
 		// The ray reaches half a radius below the ball's surface, so a slightly raised ball still
 		// counts as grounded.
-		float num = !UnityEngine.Physics.Raycast(transform.position, -UnityEngine.Vector3.up, out raycastHit, radius * 1.5f) ? 0.5f : 3f;
-		UnityEngine.Vector3 v = new UnityEngine.Vector3(GetComponent<UnityEngine.Rigidbody>().velocity.z, 0, -GetComponent<UnityEngine.Rigidbody>().velocity.x) * (float)20;
-		GetComponent<UnityEngine.Rigidbody>().angularVelocity = UnityEngine.Vector3.Lerp(GetComponent<UnityEngine.Rigidbody>().angularVelocity, v, num * UnityEngine.Time.deltaTime);
+		float blend = !UnityEngine.Physics.Raycast(transform.position, -UnityEngine.Vector3.up, out raycastHit, radius * 1.5f) ? 0.5f : 3f;
+		UnityEngine.Vector3 spin = new UnityEngine.Vector3(GetComponent<UnityEngine.Rigidbody>().velocity.z, 0, -GetComponent<UnityEngine.Rigidbody>().velocity.x) * (float)20;
+		GetComponent<UnityEngine.Rigidbody>().angularVelocity = UnityEngine.Vector3.Lerp(GetComponent<UnityEngine.Rigidbody>().angularVelocity, spin, blend * UnityEngine.Time.deltaTime);
 	}
 	
 	public virtual void Main()

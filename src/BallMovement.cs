@@ -48,13 +48,13 @@ public class BallMovement : UnityEngine.MonoBehaviour
 	public virtual void FixedUpdate()
 	{
 		UnityEngine.RaycastHit raycastHit = default(UnityEngine.RaycastHit);
-		bool boolean = UnityEngine.Physics.Raycast(transform.position, -UnityEngine.Vector3.up, out raycastHit, radius * 1.5f);
-		UnityEngine.Vector3 vector3 = new UnityEngine.Vector3(UnityEngine.Input.GetAxis("Horizontal"), 0, UnityEngine.Input.GetAxis("Vertical"));
-		if (!(vector3.magnitude <= 1f))
+		bool onGround = UnityEngine.Physics.Raycast(transform.position, -UnityEngine.Vector3.up, out raycastHit, radius * 1.5f);
+		UnityEngine.Vector3 direction = new UnityEngine.Vector3(UnityEngine.Input.GetAxis("Horizontal"), 0, UnityEngine.Input.GetAxis("Vertical"));
+		if (!(direction.magnitude <= 1f))
 		{
-			vector3.Normalize();
+			direction.Normalize();
 		}
-		if (boolean && UnityEngine.Input.GetKey("space"))
+		if (onGround && UnityEngine.Input.GetKey("space"))
 		{
 			if (jumpTimer == 0)
 			{
@@ -73,7 +73,7 @@ public class BallMovement : UnityEngine.MonoBehaviour
 				jumpTimer = 0;
 			}
 		}
-		if (boolean && spaceHeld && !UnityEngine.Input.GetKey("space"))
+		if (onGround && spaceHeld && !UnityEngine.Input.GetKey("space"))
 		{
 			UnityEngine.Debug.Log(jumpForce);
 			// Force scales with mass, so the launch height does not depend on radius; a single
@@ -83,21 +83,21 @@ public class BallMovement : UnityEngine.MonoBehaviour
 			jumpForce = 1;
 		}
 		spaceHeld = UnityEngine.Input.GetKey("space");
-		if (!(vector3.magnitude <= 0f))
+		if (!(direction.magnitude <= 0f))
 		{
 			// A rising ball steers as airborne, so a jump is not cancelled while the ray still reaches the ground.
-			boolean &= !(GetComponent<UnityEngine.Rigidbody>().velocity.y > 0);
+			onGround &= !(GetComponent<UnityEngine.Rigidbody>().velocity.y > 0);
 			// Steering blends toward the target at 3 per second on the ground and 0.5 in the air.
-			float num = !boolean ? 0.5f : 3f;
-			vector3 = UnityEngine.Camera.main.transform.TransformDirection(vector3) * speed * 2;
-			if (!boolean)
+			float blend = !onGround ? 0.5f : 3f;
+			direction = UnityEngine.Camera.main.transform.TransformDirection(direction) * speed * 2;
+			if (!onGround)
 			{
 				// Airborne steering keeps the current vertical speed so gravity and jumps are not
 				// damped by the blend.
-				vector3.y = GetComponent<UnityEngine.Rigidbody>().velocity.y;
+				direction.y = GetComponent<UnityEngine.Rigidbody>().velocity.y;
 			}
-			GetComponent<UnityEngine.Rigidbody>().velocity = UnityEngine.Vector3.Lerp(GetComponent<UnityEngine.Rigidbody>().velocity, vector3, num * UnityEngine.Time.deltaTime);
-			if (boolean)
+			GetComponent<UnityEngine.Rigidbody>().velocity = UnityEngine.Vector3.Lerp(GetComponent<UnityEngine.Rigidbody>().velocity, direction, blend * UnityEngine.Time.deltaTime);
+			if (onGround)
 			{
 				UnityEngine.Vector3 grounded = GetComponent<UnityEngine.Rigidbody>().velocity;
 				grounded.y = 0;
@@ -105,8 +105,8 @@ public class BallMovement : UnityEngine.MonoBehaviour
 			}
 			// Spin axis is perpendicular to horizontal velocity, so the ball visibly rolls in its
 			// direction of travel.
-			UnityEngine.Vector3 v = new UnityEngine.Vector3(GetComponent<UnityEngine.Rigidbody>().velocity.z, 0, -GetComponent<UnityEngine.Rigidbody>().velocity.x) * (float)20;
-			GetComponent<UnityEngine.Rigidbody>().angularVelocity = UnityEngine.Vector3.Lerp(GetComponent<UnityEngine.Rigidbody>().angularVelocity, v, num * UnityEngine.Time.deltaTime);
+			UnityEngine.Vector3 spin = new UnityEngine.Vector3(GetComponent<UnityEngine.Rigidbody>().velocity.z, 0, -GetComponent<UnityEngine.Rigidbody>().velocity.x) * (float)20;
+			GetComponent<UnityEngine.Rigidbody>().angularVelocity = UnityEngine.Vector3.Lerp(GetComponent<UnityEngine.Rigidbody>().angularVelocity, spin, blend * UnityEngine.Time.deltaTime);
 		}
 	}
 	
