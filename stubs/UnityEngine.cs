@@ -90,7 +90,7 @@ namespace UnityEngine
 				{
 					Vector3 line = b.transform.position - a.transform.position, closing = a.velocity - b.velocity;
 					float distance = line.magnitude, speed = (closing.x * line.x + closing.y * line.y + closing.z * line.z) / distance;
-					if ((object)a != b && distance < (a.transform.localScale.y + b.transform.localScale.y) / 2 && speed > 0)
+					if (a != b && distance < (a.transform.localScale.y + b.transform.localScale.y) / 2 && speed > 0)
 					{
 						Vector3 impulse = line * (2 * speed / distance / (1 / a.mass + 1 / b.mass));
 						a.velocity -= impulse * (1 / a.mass);
